@@ -9,8 +9,9 @@ namespace UnityEngine
 {
     public class AssetBundle
     {
-        public long Length;
-        public static AssetBundle LoadFromStream(Stream stream) => new AssetBundle { Length = stream.Length };
+        private Stream source;
+        public long Length => source.Length;
+        public static AssetBundle LoadFromStream(Stream stream) => new AssetBundle { source = stream };
     }
 }
 

@@ -16,11 +16,9 @@ namespace Shared
             var resourceName = execAssembly.GetManifestResourceNames()
                 .Single(str => str.EndsWith(fileName));
 
-            // The stream is disposed as soon as LoadFromStream returns.
-            using (var stream = execAssembly.GetManifestResourceStream(resourceName))
-            {
-                return AssetBundle.LoadFromStream(stream);
-            }
+            // The stream stays open: the bundle reads from it until it is unloaded.
+            var stream = execAssembly.GetManifestResourceStream(resourceName);
+            return AssetBundle.LoadFromStream(stream);
         }
     }
 }
