@@ -28,12 +28,12 @@ namespace ValEx
 
             // Module counting waits until vanilla prefabs are available. The handler removes
             // itself, so the count rises once per load.
-            PrefabManager.OnVanillaPrefabsAvailable += Concept;
+            PrefabManager.OnVanillaPrefabsAvailable += CountModule;
         }
-        void Concept()
+        void CountModule()
         {
             Core.ModuleCount++;
-            PrefabManager.OnVanillaPrefabsAvailable -= Concept;
+            PrefabManager.OnVanillaPrefabsAvailable -= CountModule;
         }
         public static readonly Harmony patch_PortalRange = new Harmony("TorraVex.ValEx.TeleportRangeFix");
         static class Content
